@@ -7,6 +7,8 @@ using VALRINOR.Core.Models;
 
 namespace VALRINOR.Core.View.Controllers
 {
+    using Models = VALRINOR.Core.Models;
+
     /// <summary>
     /// 配置信息
     /// </summary>
