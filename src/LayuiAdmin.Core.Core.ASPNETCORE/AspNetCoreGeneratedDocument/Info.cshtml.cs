@@ -450,7 +450,7 @@ Write(Html.Hidden("emp_id"));
             function contact_del(id) {
                 $.ajax({
                     type: 'POST',
-                    url: ""CRM_Contact/del"",
+                    url: ""/CRM_Contact/del"",
                     data: { id: id },
                     dataType: ""json"",
                     success: function (res) {//res为相应体,function为回调函数
@@ -662,7 +662,7 @@ Write(Html.Hidden("emp_id"));
                 ");
             WriteLiteral(@"$.ajax({
                     type: 'POST',
-                    url: ""/CRMFollow/del"",
+                    url: ""/CRMFollow/Delete"",
                     data: { id: id },
                     dataType: ""json"",
                     success: function (res) {//res为相应体,function为回调函数
