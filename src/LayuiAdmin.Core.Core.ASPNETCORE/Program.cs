@@ -1,3 +1,4 @@
+using Microsoft.Extensions.FileProviders;
 using VALRINOR.Core.IServices;
 using VALRINOR.Core.Services;
 
@@ -14,6 +15,11 @@ builder.Services.AddScoped<ISys_infoService, Sys_infoService>();
 var app = builder.Build();
 
 app.UseStaticFiles();
+// npm packages (layui, echarts) at /lib, the layui extension stand-ins of stubs/layui at /stubs/layui
+app.UseStaticFiles(new StaticFileOptions { RequestPath = "/lib",
+    FileProvider = new PhysicalFileProvider(Path.Combine(app.Environment.ContentRootPath, "node_modules")) });
+app.UseStaticFiles(new StaticFileOptions { RequestPath = "/stubs/layui",
+    FileProvider = new PhysicalFileProvider(Path.GetFullPath(Path.Combine(app.Environment.ContentRootPath, "../../stubs/layui"))) });
 app.UseRouting();
 app.MapControllerRoute(name: "default", pattern: "{controller=SysInfo}/{action=Index}/{id?}");
 
