@@ -39,6 +39,8 @@ namespace VALRINOR.Core.Tests
 
             var grid = await app.GetJson("/HrEmployee/Grid?T_name=小明");
             Assert.Equal("1", (string)Assert.Single(grid["data"])["id"]);
+            var picker = await app.GetJson("/HrEmployee/grid?page=1&limit=10&keyword=赵");
+            Assert.Equal("2", (string)Assert.Single(picker["data"])["id"]);
 
             var deleted = await app.PostJson("/HrEmployee/Delete", new() { ["id"] = "nobody" });
             Assert.Equal(1, (int)deleted["code"]);

@@ -28,10 +28,11 @@ namespace VALRINOR.Core.View.Controllers
         }
 
         /// <summary>
-        /// 表格（也是各页的员工选择）
+        /// 表格（也是各页的员工选择，其搜索框发 keyword）
         /// </summary>
-        public async Task<string> Grid(int page, int limit, string T_name)
+        public async Task<string> Grid(int page, int limit, string T_name, string keyword)
         {
+            T_name ??= keyword;
             var select = _service.Select.Include(q => q.department).Include(q => q.position)
                 .WhereIf(!string.IsNullOrEmpty(T_name), q => q.name.Contains(T_name));
             var result = await _service.GridAsync(select, page, limit);
