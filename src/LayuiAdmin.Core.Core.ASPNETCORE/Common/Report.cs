@@ -4,11 +4,14 @@ using VALRINOR.Core.Models;
 namespace VALRINOR.Core.Common
 {
     /// <summary>
-    /// 报表：一年的行（调用方已按 &gt;= 1 月 1 日、&lt; 次年 1 月 1 日筛出）按月、按参数统计，答图表读的 JSON 数组
+    /// 报表：一年的行按月、按参数统计，答图表读的 JSON 数组
     /// </summary>
     public static class Report
     {
-        /// <summary>十二行 {count}，1 月起：count 为该月的行按 count 汇总（个数或金额）</summary>
+        /// <summary>一年的界：行的日期 &gt;= start 且 &lt; end（次年 1 月 1 日）</summary>
+        public static (DateTime start, DateTime end) Year(int year) => (new DateTime(year, 1, 1), new DateTime(year + 1, 1, 1));
+
+        /// <summary>十二行 {count}，1 月起：该年的行中该月的按 count 汇总（个数或金额）</summary>
         public static string Months<T>(List<T> rows, Func<T, DateTime?> date, Func<IEnumerable<T>, object> count)
             => JsonConvert.SerializeObject(Enumerable.Range(1, 12)
                 .Select(m => new { count = count(rows.Where(r => date(r).Value.Month == m)) }));

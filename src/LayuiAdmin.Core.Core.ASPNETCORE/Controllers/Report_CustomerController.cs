@@ -31,9 +31,9 @@ namespace VALRINOR.Core.View.Controllers
         public async Task<string> ReportFollowYear(int year, string emp_id)
         {
             var emps = (emp_id ?? "").Split(',');
-            var start = new DateTime(year, 1, 1);
+            var (start, end) = Report.Year(year);
             var rows = await _follows.Select
-                .Where(a => a.follow_time >= start && a.follow_time < start.AddYears(1))
+                .Where(a => a.follow_time >= start && a.follow_time < end)
                 .WhereIf(!string.IsNullOrEmpty(emp_id), a => emps.Contains(a.emp_id))
                 .ToListAsync();
             return Report.Months(rows, a => a.follow_time, g => g.Count());
@@ -55,10 +55,10 @@ namespace VALRINOR.Core.View.Controllers
         private Task<List<CRM_Customer>> Customers(int year, string emp_id)
         {
             var emps = (emp_id ?? "").Split(',');
-            var start = new DateTime(year, 1, 1);
+            var (start, end) = Report.Year(year);
             return _customers.Select
                 .Include(a => a.cus_industry).Include(a => a.cus_type).Include(a => a.cus_level).Include(a => a.cus_source)
-                .Where(a => a.create_time >= start && a.create_time < start.AddYears(1))
+                .Where(a => a.create_time >= start && a.create_time < end)
                 .WhereIf(!string.IsNullOrEmpty(emp_id), a => emps.Contains(a.emp_id))
                 .ToListAsync();
         }
