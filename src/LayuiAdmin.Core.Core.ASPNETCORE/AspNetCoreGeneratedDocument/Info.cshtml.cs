@@ -898,7 +898,7 @@ Write(Html.Hidden("emp_id"));
             WriteLiteral(@" anim: 1,
                     area: ['80%', '80%'],
                     maxmin: true,
-                    content: ""/SaleOrder/Add"",
+                    content: ""/SaleOrder/Add"" + (edit ? ""?id="" + edit.id : """"),
                     btn: ['确定', '关闭'],
                     success: function (layero, index) {
                         var iframe = window[""layui-layer-iframe"" + index];
@@ -943,7 +943,7 @@ Write(Html.Hidden("emp_id"));
 
                             $.ajax({
                                 type: 'POST',
-                                url: '/Sale_Order/Save',
+                                url: '/SaleOrder/Save',
                                 data: data.field,
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
@@ -956,7 +956,7 @@ Write(Html.Hidden("emp_id"));
     ");
             WriteLiteral(@"                    });
 
-                        submit.trigger('click');
+                        iframeWindow.f_save(); submit.trigger('click');
                     },
                     btn2: function (index, layero) {
                         layer.close(index);
