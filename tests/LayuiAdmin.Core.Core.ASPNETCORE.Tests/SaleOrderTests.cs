@@ -29,7 +29,7 @@ namespace VALRINOR.Core.Tests
                 "[{\"product_id\":\"p1\",\"product_name\":\"Pen\",\"price\":2,\"quantity\":1,\"amount\":2},{\"product_id\":\"p2\",\"price\":\"5\",\"quantity\":\"2\",\"amount\":10}]"));
             Assert.Equal(0, (int)saved["code"]);
 
-            Assert.Equal(2, (int)(await app.GetJson("/Product/grid?page=1&limit=10"))["count"]);
+            Assert.Equal("Ink", (string)(await app.GetJson("/Product/grid?keyword=In&page=1&limit=10"))["data"].Single()["product_name"]);
             var row = (await app.GetJson("/SaleOrder/Grid?customer_id=c1&page=1&limit=15"))["data"].Single();
             Assert.Equal("ACME", (string)row["customer"]["cus_name"]);
             Assert.Equal("Open", (string)row["OrderStatus"]["params_name"]);

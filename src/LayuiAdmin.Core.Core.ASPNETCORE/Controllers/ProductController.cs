@@ -15,9 +15,13 @@ namespace VALRINOR.Core.View.Controllers
             this._service = service;
         }
 
-        public async Task<string> grid(int page, int limit)
+        /// <summary>
+        /// keyword：选择表搜索框的产品名
+        /// </summary>
+        public async Task<string> grid(string keyword, int page, int limit)
         {
-            var result = await _service.GridAsync(_service.Select.OrderBy(a => a.product_name), page, limit);
+            var select = _service.Select.WhereIf(!string.IsNullOrEmpty(keyword), a => a.product_name.Contains(keyword)).OrderBy(a => a.product_name);
+            var result = await _service.GridAsync(select, page, limit);
             return result.ToString();
         }
     }

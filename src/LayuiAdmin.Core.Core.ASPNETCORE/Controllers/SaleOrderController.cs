@@ -38,13 +38,14 @@ namespace VALRINOR.Core.View.Controllers
         }
 
         /// <summary>
-        /// 表格：客户的订单（空为全部）
+        /// 表格：客户的订单（空为全部）；keyword 为选择表搜索框的订单号
         /// </summary>
-        public async Task<string> Grid(string customer_id, int page, int limit)
+        public async Task<string> Grid(string customer_id, string keyword, int page, int limit)
         {
             var select = _service.Select
                 .Include(a => a.customer).Include(a => a.OrderStatus).Include(a => a.PayType).Include(a => a.employee).Include(a => a.creator)
                 .WhereIf(!string.IsNullOrEmpty(customer_id), a => a.customer_id == customer_id)
+                .WhereIf(!string.IsNullOrEmpty(keyword), a => a.Serialnumber.Contains(keyword))
                 .OrderByDescending(a => a.create_time);
             var result = await _service.GridAsync(select, page, limit);
             return result.ToString();
