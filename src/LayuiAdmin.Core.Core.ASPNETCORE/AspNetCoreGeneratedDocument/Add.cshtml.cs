@@ -705,7 +705,7 @@ Write(Html.Hidden("T_data"));
             // obj.update writes the changed row back to both the table cell and table.cache, which
             // is what f_save serializes.
             WriteLiteral(@"data[field] = $(this).val();
-                    data[""amount""] = data[field] * data[""agio""];
+                    data[""amount""] = data[field] * data[""price""];
                     obj.update(data);
                 })
             }
