@@ -1079,7 +1079,7 @@ Write(Html.Hidden("emp_id"));
 
                 $.ajax({
                     type: 'POST',
-                    url: ""/SaleContract/del"",
+                    url: ""/SaleContract/Delete"",
                     data: { id: id },
                     dataType: ""json"",
                     success: function (res) {//res为相应体,function为回调函数
@@ -1152,7 +1152,7 @@ Write(Html.Hidden("emp_id"));
 
                             $.ajax({
                                 type: 'POST',
-                                url: 'Save',
+                                url: '/SaleContract/Save',
                                 data: data.field,
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
@@ -1160,7 +1160,7 @@ Write(Html.Hidden("emp_id"));
             // After a successful save, the response's Message goes into the form's T_id box before
             // the iframe's f_list is asked for a count. A positive count starts the iframe's
             // f_upload; otherwise the pop-up closes and the contract table reloads.
-            WriteLiteral(@"                                   body.find(""#T_id"").val(res.Message);
+            WriteLiteral(@"                                   body.find(""#id"").val(res.msg);
 
                                     var uplist = window[""layui-layer-iframe"" + index].f_list()
 
