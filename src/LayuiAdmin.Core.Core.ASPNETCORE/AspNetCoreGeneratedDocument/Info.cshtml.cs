@@ -1160,7 +1160,7 @@ Write(Html.Hidden("emp_id"));
             // After a successful save, the response's Message goes into the form's T_id box before
             // the iframe's f_list is asked for a count. A positive count starts the iframe's
             // f_upload; otherwise the pop-up closes and the contract table reloads.
-            WriteLiteral(@"                                   body.find(""#id"").val(res.msg);
+            WriteLiteral(@"                                   layer.getChildFrame('body', index).find(""#id"").val(res.msg);
 
                                     var uplist = window[""layui-layer-iframe"" + index].f_list()
 
