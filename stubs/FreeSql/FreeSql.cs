@@ -3,7 +3,6 @@
 // one table per model class (made, and given new columns, on first use), and the where, order and paging
 // of a select are applied to the loaded rows. A navigation property marked [Navigate("key")] is loaded by
 // that key when the select includes it.
-using System.Collections;
 using System.Globalization;
 using System.Linq.Expressions;
 using System.Reflection;
