@@ -172,6 +172,7 @@ namespace FreeSql
         private readonly List<List<PropertyInfo>> _include = new();
         private readonly List<(Func<T, object> key, bool descending)> _order = new();
         private int _page, _size;
+        private List<T> _filtered;
 
         public Select(SqliteFreeSql orm) => _orm = orm;
 
@@ -180,6 +181,7 @@ namespace FreeSql
             var test = exp.Compile();
             // As in SQL, a condition that reaches through a missing (null) navigation does not match.
             _where.Add(row => { try { return test(row); } catch (NullReferenceException) { return false; } });
+            _filtered = null;
             return this;
         }
 
@@ -191,6 +193,7 @@ namespace FreeSql
             for (var e = navigateSelector.Body as MemberExpression; e != null; e = e.Expression as MemberExpression)
                 path.Insert(0, (PropertyInfo)e.Member);
             _include.Add(path);
+            _filtered = null;
             return this;
         }
 
@@ -217,11 +220,13 @@ namespace FreeSql
             return this;
         }
 
+        // Loaded once for Count(out) and the page that follows it; a new Where or Include loads again.
         private List<T> Filtered()
         {
+            if (_filtered != null) return _filtered;
             var rows = _orm.Load(typeof(T));
             foreach (var path in _include) _orm.LoadNavigation(rows, path);
-            return rows.Cast<T>().Where(r => _where.All(w => w(r))).ToList();
+            return _filtered = rows.Cast<T>().Where(r => _where.All(w => w(r))).ToList();
         }
 
         public Task<List<T>> ToListAsync()
