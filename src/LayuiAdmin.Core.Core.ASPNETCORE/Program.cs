@@ -21,6 +21,7 @@ app.UseStaticFiles(new StaticFileOptions { RequestPath = "/lib",
 app.UseStaticFiles(new StaticFileOptions { RequestPath = "/stubs/layui",
     FileProvider = new PhysicalFileProvider(Path.GetFullPath(Path.Combine(app.Environment.ContentRootPath, "../../stubs/layui"))) });
 app.UseRouting();
+app.MapGet("/", () => Results.Redirect("/SysInfo/Index"));
 app.MapControllerRoute(name: "default", pattern: "{controller=SysInfo}/{action=Index}/{id?}");
 
 app.Run();

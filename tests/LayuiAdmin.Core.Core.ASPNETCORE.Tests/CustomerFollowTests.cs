@@ -59,6 +59,8 @@ namespace VALRINOR.Core.Tests
         public async Task Follow_up_added_edited_and_deleted()
         {
             using var app = await AppWithCustomers();
+            var blank = await app.CreateClient().GetStringAsync("/CRMFollow/Add?customer_id=k1");
+            Assert.Contains("id=\"customer_id\" name=\"customer_id\" type=\"hidden\" value=\"k1\"", blank);
             var form = new Dictionary<string, string> { ["id"] = "", ["customer_id"] = "k1", ["contact_id"] = "", ["follow_type_id"] = "p1", ["follow_content"] = "call" };
             await app.PostJson("/CRMFollow/Save", form);
             var saved = (await app.GetJson("/CRMFollow/Grid?customer_id=k1"))["data"][0];

@@ -52,19 +52,20 @@ namespace VALRINOR.Core.Tests
         }
 
         [Fact]
-        public async Task Second_save_replaces_the_lines_and_keeps_the_serial_number()
+        public async Task Second_save_replaces_the_lines_with_a_fractional_quantity_and_keeps_the_serial_number()
         {
             using var app = await Start();
             await app.PostJson("/SaleOrder/Save", Order("", "[{\"product_id\":\"p1\",\"price\":2,\"quantity\":1,\"amount\":2},{\"product_id\":\"p2\",\"price\":5,\"quantity\":1,\"amount\":5}]"));
             var first = (await app.GetJson("/SaleOrder/Grid"))["data"].Single();
             Assert.Matches(@"^\d{17}$", (string)first["Serialnumber"]);
 
-            await app.PostJson("/SaleOrder/Save", Order((string)first["id"], "[{\"product_id\":\"p2\",\"price\":5,\"quantity\":3,\"amount\":15}]"));
+            await app.PostJson("/SaleOrder/Save", Order((string)first["id"], "[{\"product_id\":\"p2\",\"price\":5,\"quantity\":\"1.5\",\"amount\":7.5}]"));
             var second = (await app.GetJson("/SaleOrder/Grid"))["data"].Single();
             Assert.Equal((string)first["Serialnumber"], (string)second["Serialnumber"]);
             var line = (await app.GetJson("/SaleOrderDetail/grid?id=" + first["id"]))["data"].Single();
             Assert.Equal("p2", (string)line["product_id"]);
-            Assert.Equal(15m, (decimal)line["amount"]);
+            Assert.Equal(1.5m, (decimal)line["quantity"]);
+            Assert.Equal(7.5m, (decimal)line["amount"]);
 
             var missing = await app.PostJson("/SaleOrder/del", new() { ["id"] = "nope" });
             Assert.Equal(1, (int)missing["code"]);

@@ -691,7 +691,7 @@ Write(Html.Hidden("emp_id"));
             // Editing a follow-up fills the customer and contact ids and names plus the aim and
             // type selects. The row must carry both customer and contact objects. A new follow-up
             // gets only the page's customer.
-            WriteLiteral(@"ollow/Add"",
+            WriteLiteral(@"ollow/Add?customer_id="" + customer_id + (edit ? ""&id="" + edit.id : """"),
                     btn: ['确定', '关闭'],
                     success: function (layero, index) {
                         var iframe = window[""layui-layer-iframe"" + index];
@@ -1148,7 +1148,7 @@ Write(Html.Hidden("emp_id"));
 
                             console.log(data.field);
 
-                            layer.close(index); //关闭弹层
+                            //layer.close(index); //关闭弹层
 
                             $.ajax({
                                 type: 'POST',
@@ -1157,7 +1157,7 @@ Write(Html.Hidden("emp_id"));
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
  ");
-            // After a successful save, the response's Message goes into the form's T_id box before
+            // After a successful save, the response's msg goes into the form's id box before
             // the iframe's f_list is asked for a count. A positive count starts the iframe's
             // f_upload; otherwise the pop-up closes and the contract table reloads.
             WriteLiteral(@"                                   layer.getChildFrame('body', index).find(""#id"").val(res.msg);

@@ -22,10 +22,11 @@ namespace VALRINOR.Core.View.Controllers
         }
 
         /// <summary>
-        /// 表单：修改时隐藏字段取自该跟进
+        /// 表单：修改时隐藏字段取自该跟进，新增时客户取自 customer_id
         /// </summary>
-        public async Task<IActionResult> Add(string id)
+        public async Task<IActionResult> Add(string id, string customer_id)
         {
+            ViewData["customer_id"] = customer_id;
             var dtl = string.IsNullOrEmpty(id) ? null : await _service.Select.Where(a => a.id == id).ToOneAsync();
             if (dtl != null)
             {

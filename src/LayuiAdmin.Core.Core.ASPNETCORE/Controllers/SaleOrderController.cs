@@ -58,9 +58,10 @@ namespace VALRINOR.Core.View.Controllers
         {
             entity.Serialnumber = string.IsNullOrEmpty(entity.id) ? DateTime.Now.ToString("yyyyMMddHHmmssfff")
                 : (await _service.Select.Where(a => a.id == entity.id).ToOneAsync())?.Serialnumber;
+            var lines = JsonConvert.DeserializeObject<List<Sale_order_details>>(T_data ?? "[]");
             await _service.SaveAsync(entity);
             await _details.DeleteAsync(a => a.order_id == entity.id);
-            foreach (var line in JsonConvert.DeserializeObject<List<Sale_order_details>>(T_data ?? "[]"))
+            foreach (var line in lines)
             {
                 line.id = null;
                 line.order_id = entity.id;

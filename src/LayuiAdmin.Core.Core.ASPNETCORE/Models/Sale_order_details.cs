@@ -11,7 +11,7 @@ namespace VALRINOR.Core.Models
         public string order_id { get; set; }
         public string product_id { get; set; }
         public decimal? price { get; set; }
-        public int? quantity { get; set; }
+        public decimal? quantity { get; set; }
         public decimal? amount { get; set; }
 
         [Navigate(nameof(product_id))]
