@@ -19,7 +19,8 @@ namespace VALRINOR.Core.Tests
             Assert.Equal("销售部", (string)rows["张三"]["department"]["dep_name"]);
             Assert.Equal("经理", (string)rows["张三"]["position"]["position_name"]);
 
-            await app.PostJson("/HrEmployee/PWD", new() { ["id"] = id, ["pwd"] = "123456" });
+            Assert.Equal(0, (int)(await app.PostJson("/HrEmployee/PWD", new() { ["id"] = id, ["pwd"] = "123456" }))["code"]);
+            Assert.Equal(1, (int)(await app.PostJson("/HrEmployee/PWD", new() { ["id"] = "nobody", ["pwd"] = "123456" }))["code"]);
             await app.PostJson("/HrEmployee/Save", new() { ["id"] = id, ["name"] = "张三丰", ["sex"] = "1", ["status"] = "0", ["dep_id"] = "d1", ["position_id"] = "p1" });
             var saved = await app.Fsql.Select<hr_employee>().Where(e => e.id == id).ToOneAsync();
             Assert.Equal(("张三丰", 0, "E10ADC3949BA59ABBE56E057F20F883E"), (saved.name, saved.status.Value, saved.pwd));

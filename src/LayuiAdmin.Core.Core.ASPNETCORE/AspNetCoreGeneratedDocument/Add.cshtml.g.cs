@@ -196,7 +196,7 @@ Write(Html.Hidden("follow_type_val"));
                     url: '/Customer/grid',
                     cols: [[
                         { type: 'radio' },
-                        { field: 'cus_name', width: 250, title: '客户姓名' },
+                        { field: 'cus_name', width: 250, title: '客户姓名', templet:function(t){ return escapeHtml(t.cus_name); } },
                         { field: 'isPrivate', width: 80, title: '类型' ,align:""center"",templet:function(t){
                             switch(t.isPrivate)
                             {
@@ -240,6 +240,8 @@ Write(Html.Hidden("follow_type_val"));
                     elem.val(NEWJSON.join("",""))
 
                     $(""#customer_id"").val(ids.join(','));
+                    $(""#contact_id"").val('');
+                    $(""#contact_name"").val('');
 
                     tableSelectContact();
                 }

@@ -298,7 +298,7 @@ using System.Web;
 
                         console.log(data.field);
 
-                        layer.close(index); //关闭弹层
+                        //layer.close(index); //关闭弹层
 
                         $.ajax({
                             type: 'POST',
@@ -307,7 +307,13 @@ using System.Web;
                             dataType: ""json"",
                             success: function (res) {//res为相应体");
             WriteLiteral(@",function为回调函数
-                                f_reload();
+                                if (res.code == 0) {
+                                    layer.close(index); //关闭弹层
+                                    f_reload();
+                                }
+                                else {
+                                    layer.alert(res.msg, { icon: 5 });
+                                }
                             },
                             error: function (XMLHttpRequest, textStatus, errorThrown) {
                                 layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });

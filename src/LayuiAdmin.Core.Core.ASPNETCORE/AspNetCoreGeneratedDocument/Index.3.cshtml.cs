@@ -360,7 +360,7 @@ ViewData["Title"] = "Index";
                ");
             // Pressing OK clicks the pop-up's hidden submit button, so layui validation runs
             // inside the iframe. The listener posts to Save only when validation passes. The
-            // pop-up closes before the request is sent, so an error is shown on this page.
+            // pop-up closes once the save succeeds; an error is shown over it, which stays open.
             WriteLiteral(@" yes: function (index, layero) {
                     var res = window[""layui-layer-iframe"" + index].f_save();
                     //var res = window[""layui-layer-iframe"" + index].callbackdata();
@@ -377,7 +377,7 @@ ViewData["Title"] = "Index";
 
                         console.log(data.field);
 
-                        layer.close(index); //关闭弹层
+                        //layer.close(index); //关闭弹层
 
                         $.ajax({
                             type: 'POST',
@@ -388,7 +388,13 @@ ViewData["Title"] = "Index";
             // with id "id" inside the syspwd page.
             WriteLiteral(@"                  dataType: ""json"",
                             success: function (res) {//res为相应体,function为回调函数
-                                 f_reload();
+                                if (res.code == 0) {
+                                    layer.close(index); //关闭弹层
+                                    f_reload();
+                                }
+                                else {
+                                    layer.alert(res.msg, { icon: 5 });
+                                }
                             },
                             error: function (XMLHttpRequest, textStatus, errorThrown) {
                                 layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });
@@ -442,7 +448,7 @@ ViewData["Title"] = "Index";
 
                         console.log(data.field);
 
-                        layer.close(index); //关闭弹层
+                        //layer.close(index); //关闭弹层
 
                         $.ajax({
                             type: 'POST',
@@ -450,7 +456,13 @@ ViewData["Title"] = "Index";
                             data: data.field,
                             dataType: ""json"",
                             success: function (res) {//res为相应体,function为回调函数
-                                 layer.alert('修改成功！', { icon: 1 });
+                                if (res.code == 0) {
+                                    layer.close(index); //关闭弹层
+                                    layer.alert('修改成功！', { icon: 1 });
+                                }
+                                else {
+                                    layer.alert(res.msg, { icon: 5 });
+                                }
                             },
                             error: function (XMLHttpRequest, textStatus, errorThrown) {
                                 layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });

@@ -344,9 +344,9 @@ using VALRINOR.Core.Data;
             WriteLiteral(@"    body.find(""#"" + val).val(value);
                         }
                         body.find(""#customer_id"").val(data.customer_id);
-                        body.find(""#customer_name"").val(data.customer.cus_name);
+                        body.find(""#customer_name"").val(data.customer ? data.customer.cus_name : """");
                         body.find(""#contact_id"").val(data.contact_id);
-                        body.find(""#contact_name"").val(data.contact.C_name);
+                        body.find(""#contact_name"").val(data.contact ? data.contact.C_name : """");
                         body.find(""#follow_aim_val"").val(data.follow_aim_id);
                         body.find(""#follow_type_val"").val(data.follow_type_id);
                     }
@@ -418,9 +418,9 @@ using VALRINOR.Core.Data;
                             body.find(""#"" + val).val(value);
                         }
                         body.find(""#customer_id"").val(edit.customer_id);
-                        body.find(""#customer_name"").val(edit.customer.cus_name);
+                        body.find(""#customer_name"").val(edit.customer ? edit.customer.cus_name : """");
                         body.find(""#contact_id"").val(edit.contact_id);
-                        body.find(""#contact_name"").val(edit.contact.C_name);
+                        body.find(""#contact_name"").val(edit.contact ? edit.contact.C_name : """");
                         body.find(""#follow_aim_val"").val(edit.follow_aim_id);
                         body.find(""#follow_type_val"").");
             WriteLiteral(@"val(edit.follow_type_id);
@@ -442,7 +442,7 @@ using VALRINOR.Core.Data;
 
                         console.log(data.field);
 
-                        layer.close(index); //关闭弹层
+                        //layer.close(index); //关闭弹层
 
                         $.ajax({
                             type: 'POST',
@@ -451,7 +451,13 @@ using VALRINOR.Core.Data;
                             data: data.field,
                             dataType: ""json"",
                             success: function (res) {//res为相应体,function为回调函数
-                                 f_reload();
+                                if (res.code == 0) {
+                                    layer.close(index); //关闭弹层
+                                    f_reload();
+                                }
+                                else {
+                                    layer.alert(res.msg, { icon: 5 });
+                                }
                             },
                             error: function (XMLHttpRequest, textStatus, errorThrown) {
                                 layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });

@@ -162,7 +162,7 @@ namespace AspNetCoreGeneratedDocument
                 { field: 'Order', width: 250, title: '客户' ,fixed:'left',templet:function(t){
                     if(t.Order)
                     {
-                        return t.Order.customer.cus_name;
+                        return $('<div>').text(t.Order.customer.cus_name).html();
                     }
                     return """";
                 }},
@@ -264,9 +264,9 @@ namespace AspNetCoreGeneratedDocument
                             }
                             body.find(""#"" + val).val(value);
                         }
-                        body.find(""#order"").val(data.Order.Serialnumber);
+                        body.find(""#order"").val(data.Order ? data.Order.Serialnumber : """");
                         body.find(""#Pay_type_val"").val(data.Pay_type_id);
-                        body.find(""#Payeer"").val(data.Payee.name);
+                        body.find(""#Payeer"").val(data.Payee ? data.Payee.name : """");
                     }
                 },
                 btn2: function (index, layero) {
@@ -335,9 +335,9 @@ namespace AspNetCoreGeneratedDocument
                         }
                         //body.find(""#customer_val"").val(edit.customer_id);
                         //body.find(""#customer_name"").val(edit.customer.cus_name);
-                        body.find(""#order"").val(edit.Order.Serialnumber);
+                        body.find(""#order"").val(edit.Order ? edit.Order.Serialnumber : """");
                         body.find(""#Pay_type_val"").val(edit.Pay_type_id);
-                        body.find(""#Payeer"").val(edit.Payee.name);
+                        body.find(""#Payeer"").val(edit.Payee ? edit.Payee.name : """");
                     }
                 },
                 yes: function (index, layero) {
@@ -356,7 +356,7 @@ namespace AspNetCoreGeneratedDocument
 
                         console.log(data.field);
 
-                        layer.close(index); //关闭弹层
+                        //layer.close(index); //关闭弹层
 
                         $.ajax({
                             type: 'POST',
@@ -364,7 +364,13 @@ namespace AspNetCoreGeneratedDocument
                             data: data.field,
                             dataType: ""json"",
                             success: function (res) {//res为相应体,function为回调函数
-                                 f_reload();
+                                if (res.code == 0) {
+                                    layer.close(index); //关闭弹层
+                                    f_reload();
+                                }
+                                else {
+                                    layer.alert(res.msg, { icon: 5 });
+                                }
                             },
                             error: function (XMLHttpRequest, textStatus, errorThrown) {
                                 layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });

@@ -516,14 +516,14 @@ Write(Html.Hidden("emp_id"));
 
                         //监听提交
                         iframeWin");
-            // The pop-up closes before the save is posted, so errors are reported on this page. On
-            // success only the contact table reloads, back to page one.
+            // The pop-up stays open until the save answers code 0; then it closes and only the
+            // contact table reloads, back to page one. Errors are reported over the open pop-up.
             WriteLiteral(@"dow.layui.form.on('submit(' + submitID + ')', function (data) {
                             var field = data.field; //获取提交的字段
 
                             console.log(data.field);
 
-                            layer.close(index); //关闭弹层
+                            //layer.close(index); //关闭弹层
 
                             $.ajax({
                                 type: 'POST',
@@ -531,7 +531,13 @@ Write(Html.Hidden("emp_id"));
                                 data: data.field,
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
-                                    f_reload(""table_contact"");
+                                    if (res.code == 0) {
+                                        layer.close(index); //关闭弹层
+                                        f_reload(""table_contact"");
+                                    }
+                                    else {
+                                        layer.alert(res.msg, { icon: 5 });
+                                    }
                                 },
                                 error: function (XMLHttpRequest, textStatus, errorThrown) {
                                     layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });
@@ -707,7 +713,7 @@ Write(Html.Hidden("emp_id"));
                             body.find(""#customer_id"").val(edit.customer_id);
                             body.find(""#customer_name"").val(edit.customer.cus_name);
                             body.find(""#contact_id"").val(edit.contact_id);
-                            body.find(""#contact_name"").val(edit.contact.C_name);
+                            body.find(""#contact_name"").val(edit.contact ? edit.contact.C_name : """");
  ");
             WriteLiteral(@"                           body.find(""#follow_aim_val"").val(edit.follow_aim_id);
                             body.find(""#follow_type_val"").val(edit.follow_type_id);
@@ -734,7 +740,7 @@ Write(Html.Hidden("emp_id"));
 
                             console.log(data.field);
 
-                            layer.close(index); //关闭弹层
+                            //layer.close(index); //关闭弹层
 
                             $.ajax({
                                 type: 'POST',
@@ -742,7 +748,13 @@ Write(Html.Hidden("emp_id"));
                                 data: data.field,
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
-                                    f_reload(""table_follow"");
+                                    if (res.code == 0) {
+                                        layer.close(index); //关闭弹层
+                                        f_reload(""table_follow"");
+                                    }
+                                    else {
+                                        layer.alert(res.msg, { icon: 5 });
+                                    }
                                 },
                                 error: function (XMLHttpRequest, textStatus, errorThrown) {
                                     layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });
@@ -804,6 +816,7 @@ Write(Html.Hidden("emp_id"));
                             if (item.OrderStatus) {
                                 return escapeHtml(item.OrderStatus.params_name);
                             }
+                            return """";
           ");
             WriteLiteral(@"              }
                     },
@@ -812,6 +825,7 @@ Write(Html.Hidden("emp_id"));
                             if (item.PayType) {
                                 return escapeHtml(item.PayType.params_name);
                             }
+                            return """";
                         }
                     },
                     { field: 'Order_amount', width: 100, title: '订单金额', align: 'right' },
@@ -916,7 +930,7 @@ Write(Html.Hidden("emp_id"));
                             body.");
             WriteLiteral(@"find(""#pay_type_val"").val(edit.pay_type_id);
                             body.find(""#Order_status_val"").val(edit.Order_status_id);
-                            body.find(""#employee"").val(edit.employee.name);
+                            body.find(""#employee"").val(edit.employee ? edit.employee.name : """");
                         }
                         else {
                             body.find(""#customer_id"").val(customer_id);
@@ -939,7 +953,7 @@ Write(Html.Hidden("emp_id"));
 
                             console.log(data.field);
 
-                            layer.close(index); //关闭弹层
+                            //layer.close(index); //关闭弹层
 
                             $.ajax({
                                 type: 'POST',
@@ -947,7 +961,13 @@ Write(Html.Hidden("emp_id"));
                                 data: data.field,
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
-                                    f_reload(""table_order"");
+                                    if (res.code == 0) {
+                                        layer.close(index); //关闭弹层
+                                        f_reload(""table_order"");
+                                    }
+                                    else {
+                                        layer.alert(res.msg, { icon: 5 });
+                                    }
                                 },
                                 error: function (XMLHttpRequest, textStatus, errorThrown) {
                                     layer.alert('操作失败！！！' + XMLHttpRequest.status + ""|"" + XMLHttpRequest.readyState + ""|"" + textStatus, { icon: 5 });
@@ -1125,7 +1145,7 @@ Write(Html.Hidden("emp_id"));
                             body.find(""#customer_name"").val(edit.customer.cus_name);
                             body.find(""#pay_type_val"").val(edit.pay_type_id);
                             body.find(""#Order_status_val"").val(edit.Order_status_id);
-                            body.find(""#employee"").val(edit.employee.name);
+                            body.find(""#employee"").val(edit.employee ? edit.employee.name : """");
                         }
                         else {
                             body.find(""#customer_id"").val(customer_id);
@@ -1157,10 +1177,15 @@ Write(Html.Hidden("emp_id"));
                                 dataType: ""json"",
                                 success: function (res) {//res为相应体,function为回调函数
  ");
-            // After a successful save, the response's msg goes into the form's id box before
-            // the iframe's f_list is asked for a count. A positive count starts the iframe's
-            // f_upload; otherwise the pop-up closes and the contract table reloads.
-            WriteLiteral(@"                                   layer.getChildFrame('body', index).find(""#id"").val(res.msg);
+            // A non-zero code shows the server's msg and leaves the pop-up open. After a successful
+            // save, the response's msg goes into the form's id box before the iframe's f_list is
+            // asked for a count. A positive count starts the iframe's f_upload; otherwise the
+            // pop-up closes and the contract table reloads.
+            WriteLiteral(@"                                   if (res.code != 0) {
+                                        layer.alert(res.msg, { icon: 5 });
+                                        return;
+                                    }
+                                    layer.getChildFrame('body', index).find(""#id"").val(res.msg);
 
                                     var uplist = window[""layui-layer-iframe"" + index].f_list()
 
@@ -1205,7 +1230,7 @@ Write(Html.Hidden("emp_id"));
             table.render({
                 elem: '#table_atta',
                 url: '/CustomerAtta/Grid?id=' + getparastr(""id""),
-                id: 'table_contract',
+                id: 'table_atta',
                 page: false,
                 toolbar: '#toolbarDemo',
                 defaultToolbar: ['filter'],

@@ -175,7 +175,7 @@ namespace AspNetCoreGeneratedDocument
                 { field: 'cus_name', width: 250, title: '客户' ,fixed:'left',templet:function(t){
                     if(t.customer)
                     {
-                        return t.customer.cus_name;
+                        return $('<div>').text(t.customer.cus_name).html();
                     }
                     return """";
                 }},
@@ -282,8 +282,8 @@ namespace AspNetCoreGeneratedDocument
             // Every field of the row is copied into the dialog element whose id matches the key. A
             // non-numeric string that parses as a date has " 00:00:00" removed, so "yyyy-MM-dd
             // 00:00:00" shows as "yyyy-MM-dd", while numbers pass through unchanged. The lines
-            // after the loop read data.customer.cus_name and data.employee.name, so the row needs
-            // both objects.
+            // after the loop read data.customer.cus_name and data.employee.name, or leave the box
+            // empty when the row has no such object.
             WriteLiteral(@"      for (var val in data) {
                             var value = data[val];
                             if (isNaN(value) && !isNaN(Date.parse(value))) {
@@ -292,10 +292,10 @@ namespace AspNetCoreGeneratedDocument
                             body.find(""#"" + val).val(value);
                         }
                         body.find(""#customer_val"").val(data.customer_id);
-                        body.find(""#customer_name"").val(data.customer.cus_name);
+                        body.find(""#customer_name"").val(data.customer ? data.customer.cus_name : """");
                         body.find(""#pay_type_val"").val(data.pay_type_id);
                         body.find(""#Order_status_val"").val(data.Order_status_id);
-                        body.find(""#employee"").val(data.employee.name);
+                        body.find(""#employee"").val(data.employee ? data.employee.name : """");
                     }
                 },
                 btn2: function (index, layero) {
@@ -352,7 +352,7 @@ namespace AspNetCoreGeneratedDocument
          ");
             // Add and edit share the Add page. For add the id is empty, giving "Add?id=", while
             // view mode in info() adds view=1. When editing, the same field copy and date trimming
-            // as info() apply, so edit.customer and edit.employee must be present.
+            // as info() apply, with the same empty boxes for a missing customer or employee.
             WriteLiteral(@"       anim: 1,
                 area: ['80%', '80%'],
                 maxmin: true,
@@ -370,14 +370,14 @@ namespace AspNetCoreGeneratedDocument
                             body.find(""#"" + val).val(value);
                         }
                         body.find(""#customer_val"").val(edit.customer_id);
-                        body.find(""#customer_name"").val(edit.customer.cus_name);
+                        body.find(""#customer_name"").val(edit.customer ? edit.customer.cus_name : """");
                         body.find(""#pay_type_val"").val(edit.pay_type_id);
                         b");
             // The confirm button does not post directly. It registers a submit listener on the
             // dialog's own layui form, then clicks that form's LAY-user-front-submit button, so
             // the dialog's form validation runs before the Save request is sent.
             WriteLiteral(@"ody.find(""#Order_status_val"").val(edit.Order_status_id);
-                        body.find(""#employee"").val(edit.employee.name);
+                        body.find(""#employee"").val(edit.employee ? edit.employee.name : """");
                     }
                 },
                 yes: function (index, layero) {
@@ -396,10 +396,11 @@ namespace AspNetCoreGeneratedDocument
                         var field = data.field; //获取提交的字段
 
                  ");
-            // The Save response's msg is written into the dialog's #id field before the upload
-            // step runs, so a new contract carries its saved id from then on. If the dialog's
-            // f_list() reports pending files, f_upload() runs and the dialog stays open; otherwise
-            // it closes and the grid reloads.
+            // A non-zero code shows the server's msg and leaves the dialog open. Otherwise the Save
+            // response's msg is written into the dialog's #id field before the upload step runs,
+            // so a new contract carries its saved id from then on. If the dialog's f_list()
+            // reports pending files, f_upload() runs and the dialog stays open; otherwise it
+            // closes and the grid reloads.
             WriteLiteral(@"       console.log(data.field);
 
                         //layer.close(index); //关闭弹层
@@ -410,6 +411,10 @@ namespace AspNetCoreGeneratedDocument
                             data: data.field,
                             dataType: ""json"",
                             success: function (res) {//res为相应体,function为回调函数
+                                if (res.code != 0) {
+                                    layer.alert(res.msg, { icon: 5 });
+                                    return;
+                                }
                                 body.find(""#id"").val(res.msg);
 
                                 var uplist = window[""layui-layer-iframe"" + index].f_list()

@@ -81,8 +81,8 @@ namespace VALRINOR.Core.View.Controllers
         public async Task<string> PWD(string id, string pwd)
         {
             var hash = Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(pwd)));
-            await _service.UpdateAsync(new hr_employee { id = id, pwd = hash });
-            return VALRINORResult.Success().ToString();
+            var count = await _service.UpdateAsync(new hr_employee { id = id, pwd = hash });
+            return (count > 0 ? VALRINORResult.Success() : VALRINORResult.Error("员工不存在")).ToString();
         }
     }
 }

@@ -47,7 +47,7 @@ namespace VALRINOR.Core.View.Controllers
             dtl.sys_key = key;
             dtl.sys_value = value;
             var result = await _service.UpdateAsync(dtl);
-            return VALRINORResult.Success().ToString();
+            return (result > 0 ? VALRINORResult.Success() : VALRINORResult.Error("配置项未保存")).ToString();
         }
 
     }
