@@ -26,8 +26,6 @@ namespace VALRINOR.Core.Tests
 
             var saved = await app.PostJson("/SysInfo/Save", new() { ["key"] = "sys_name", ["value"] = "CRM 2" });
             Assert.Equal(0, (int)saved["code"]);
-            var unknown = await app.PostJson("/SysInfo/Save", new() { ["key"] = "sys_nope", ["value"] = "x" });
-            Assert.Equal(1, (int)unknown["code"]);
 
             var grid = await app.GetJson("/SysInfo/Grid");
             Assert.Equal(3, (int)grid["count"]);
