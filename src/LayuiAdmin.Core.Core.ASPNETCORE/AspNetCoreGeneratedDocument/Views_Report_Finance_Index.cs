@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Text.Encodings.Web;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc;
@@ -59,9 +58,7 @@ namespace AspNetCoreGeneratedDocument
             {
                 if (backingScopeManager == null)
                 {
-                    backingScopeManager = new TagHelperScopeManager(
-                        new Action<HtmlEncoder>(StartTagHelperWritingScope),
-                        new Func<TagHelperContent>(EndTagHelperWritingScope));
+                    backingScopeManager = new TagHelperScopeManager(StartTagHelperWritingScope, EndTagHelperWritingScope);
                 }
                 return backingScopeManager;
             }

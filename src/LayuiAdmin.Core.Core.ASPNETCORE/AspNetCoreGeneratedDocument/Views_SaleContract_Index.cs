@@ -551,9 +551,6 @@ namespace AspNetCoreGeneratedDocument
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IHtmlHelper<dynamic> Html { get; private set; } = default!;
         private global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperRunner __tagHelperRunner = new global::Microsoft.AspNetCore.Razor.Runtime.TagHelpers.TagHelperRunner();
-        public Views_SaleContract_Index()
-        {
-        }
         /// <summary>
         /// layui binds its form events only to forms with the layui-form class. Without it, the
         /// submit(data-search-btn) handler would never run.

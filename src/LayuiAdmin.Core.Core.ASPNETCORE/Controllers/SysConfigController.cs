@@ -35,7 +35,7 @@ namespace VALRINOR.Core.View.Controllers
         {
             var tlist = new List<Models.hr_employee>();
             tlist.Add(new hr_employee { id = "admin", uid = "admin", pwd = "E10ADC3949BA59ABBE56E057F20F883E", name = "超级管理员" });
-            var sql = await fsql.Insert<Models.hr_employee>(tlist).ExecuteAffrowsAsync();
+            await fsql.Insert<Models.hr_employee>(tlist).ExecuteAffrowsAsync();
         }
         //角色
         private async Task configRole(IFreeSql fsql)
